@@ -3,8 +3,6 @@ using GameNetcodeStuff;
 using HarmonyLib;
 using Ola_Chicos.Patches;
 using UnityEngine;
-using UnityEngine.Audio;
-using UnityEngine.Rendering;
 using Random = System.Random;
 
 namespace Ola_Chicos.Patches
