@@ -48,7 +48,7 @@ namespace Ola_Chicos
             var sampleLocation = Instance.Info.Location; // Get the full path to the mod's assembly
             sampleLocation = sampleLocation.TrimEnd("Ola Chicos.dll".ToCharArray());
             bundle = AssetBundle.LoadFromFile(sampleLocation + "judgementsound"); // Load our asset bundle
-            mls.LogInfo($"{sampleLocation}");
+            mls.LogInfo(sampleLocation);
             mls.LogInfo(bundle);
             if (bundle != null)
             {
